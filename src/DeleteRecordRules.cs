@@ -9,7 +9,7 @@ using Artech.Udm.Framework;
 namespace Artech.TemplateEngine
 {
 	/// <summary>
-	/// Summary description for a GeneratedClass.
+	/// The template that writes the Rules part of the procedure that deletes a synchronized record.
 	/// </summary>
 	[Serializable]
 	public class DeleteRecordRules : Template , ITemplateInterface, ITemplateInfoInterface, IMainTemplateInterface
